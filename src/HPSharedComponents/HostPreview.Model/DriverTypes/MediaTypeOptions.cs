@@ -1,0 +1,161 @@
+namespace ZalroRia.FENRARIXMediaTypes
+{
+    public static class MediaTypeOptions
+    {
+
+       public const  string AutoSelect = "AutoSelect"; 
+       public const   string Plainpaper = "Plainpaper"; 
+       public const   string PlainPaper283C90gsm29 = "PlainPaper283C90gsm29"; 
+       public const   string PlainPaper283C90110gsm29 = "PlainPaper283C90110gsm29"; 
+       public const   string PlainPaper283E220gsm29 = "PlainPaper283E220gsm29"; 
+       public const   string PlainPaperforRetail = "PlainPaperforRetail"; 
+       public const   string PlainPaper2870gsm29 = "PlainPaper2870gsm29"; 
+       public const   string PosterPlain = "PosterPlain"; 
+       public const   string PlainPaperforGraphics = "PlainPaperforGraphics"; 
+        public const  string BrightWhiteBondPaper = "BrightWhiteBondPaper"; 
+           public const   string HpBrightWhiteInkjetPaper = "HPBrightWhiteInkjetPaper"; 
+        public const   string HpUniversalBondPaper = "HPUniversalBondPaper"; 
+          public const    string HpPremiumBondPaper2C3inCore = "HPPremiumBondPaper2C3inCore"; 
+        public const   string Hp20lbBondwithColorPROTechnology = "HP20lbBondwithColorPROTechnology"; 
+           public const   string Plainpaper28durableprintoutingrayscale29 = "Plainpaper28durableprintoutingrayscale29"; 
+        public const   string PlainPaper28CAD29 = "PlainPaper28CAD29"; 
+           public const   string PlainUncoatedFoamBoard = "PlainUncoatedFoamBoard"; 
+         public const  string PlainUncoatedCardstock = "PlainUncoatedCardstock"; 
+         public const  string CoatedPaper = "CoatedPaper"; 
+         public const  string HpCoatedPaper = "HPCoatedPaper"; 
+           public const   string HpUniversalCoatedPaper = "HPUniversalCoatedPaper"; 
+           public const   string CoatedPaper28CAD29 = "CoatedPaper28CAD29"; 
+          public const    string DigitalBlueprintPaper = "DigitalBlueprintPaper"; 
+          public const    string HeavyweightCoatedpaper = "HeavyweightCoatedpaper"; 
+          public const    string HpHeavyweightCoatedpaper = "HPHeavyweightCoatedpaper"; 
+         public const   string HpUniversalHeavyweightCoatedPaper = "HPUniversalHeavyweightCoatedPaper";
+         public const   string SuperHeavyweightCoatedPaper = "SuperHeavyweightCoatedPaper"; 
+         public const   string HpSuperHeavyweightPlusMattePaper = "HPSuperHeavyweightPlusMattePaper";
+
+
+        #region enable
+
+        public const   string WaterBasedCoatedFoamBoard = "WaterBasedCoatedFoamBoard"; 
+        public const   string WaterBasedCoatedCardstock = "WaterBasedCoatedCardstock"; 
+         public const  string DigitalBlueprintPaper28highusage29 = "DigitalBlueprintPaper28highusage29"; 
+         public const  string ColouredPaper = "ColouredPaper"; 
+        public const   string RecycledBondPaper = "RecycledBondPaper"; 
+        public const   string HpRecycledBondPaper = "HPRecycledBondPaper"; 
+        public const   string RecycledPaper = "RecycledPaper"; 
+        public const   string UnlinedCompressedBoard = "UnlinedCompressedBoard"; 
+        public const   string UnlinedCompressedCardstock = "UnlinedCompressedCardstock"; 
+        public const   string HpSatinWrappingPaper = "HPSatinWrappingPaper"; 
+        public const   string PhotoGlossPaper = "PhotoGlossPaper"; 
+        public const   string HpPremiumInstantdryGlossPhotoPaper = "HPPremiumInstantdryGlossPhotoPaper"; 
+        public const   string HpUniversalGlossPhotoPaper = "HPUniversalGlossPhotoPaper"; 
+        public const   string HpUniversalInstantdryGlossPhotoPaper = "HPUniversalInstantdryGlossPhotoPaper"; 
+        public const   string HpEverydayInstantdryGlossPhotoPaper = "HPEverydayInstantdryGlossPhotoPaper"; 
+        public const   string HpPremiumGlossPhotoPaper = "HPPremiumGlossPhotoPaper"; 
+        public const   string PhotoSemiGlossSatinPaper = "PhotoSemiGlossSatinPaper"; 
+        public const   string HpPremiumInstantdrySatinPhotoPaper = "HPPremiumInstantdrySatinPhotoPaper"; 
+        public const   string HpProfessionalInstantdrySatinPhotoPaper = "HPProfessionalInstantdrySatinPhotoPaper"; 
+        public const   string HpUniversalSatinPhotoPaper = "HPUniversalSatinPhotoPaper"; 
+        public const   string HpUniversalInstantdrySatinPhotoPaper = "HPUniversalInstantdrySatinPhotoPaper"; 
+        public const   string HpEverydayInstantdrySatinPhotoPaper = "HPEverydayInstantdrySatinPhotoPaper"; 
+        public const   string HpPremiumSatinPhotoPaper = "HPPremiumSatinPhotoPaper"; 
+        public const   string PhotoMattePaper = "PhotoMattePaper"; 
+        public const   string HpMattePhotoPaper = "HPMattePhotoPaper"; 
+        public const   string HpPremiumMattePhotoPaper = "HPPremiumMattePhotoPaper"; 
+         public const  string PhotoGlossPaper28moreink29 = "PhotoGlossPaper28moreink29"; 
+        public const   string PolypropyleneSatin = "PolypropyleneSatin"; 
+         public const  string PhotoGlossPaper28lessink29 = "PhotoGlossPaper28lessink29"; 
+         public const  string PhotoGlossSemiGlossSatinPaper = "PhotoGlossSemiGlossSatinPaper"; 
+         public const  string PhotoGlsSGlsSatn2Bink = "PhotoGlsSGlsSatn2Bink"; 
+         public const  string PhotoGlsSGlsSatn2Dink = "PhotoGlsSGlsSatn2Dink"; 
+        public const   string ProofingGlossPaper = "ProofingGlossPaper"; 
+        public const   string HpProfessionalHighglossContractProofingPaper = "HPProfessionalHighglossContractProofingPaper"; 
+         public const  string ProofingSemiGlossSatinPaper = "ProofingSemiGlossSatinPaper"; 
+        public const   string HpProfessionalSemiglossContractProofingPaper = "HPProfessionalSemiglossContractProofingPaper"; 
+        public const   string HpPremiumSemiglossProofingPaper = "HPPremiumSemiglossProofingPaper"; 
+        public const   string ProofingMattePaper = "ProofingMattePaper"; 
+        public const   string HpMatteProofingPaper = "HPMatteProofingPaper"; 
+         public const  string PhotoPearlPaper28moreink29 = "PhotoPearlPaper28moreink29"; 
+          public const string PhotoPearlPaper28lessink29 = "PhotoPearlPaper28lessink29"; 
+         public const  string PhotoBarytePaper = "PhotoBarytePaper"; 
+          public const string HpPhotoBarytePaper = "HPPhotoBarytePaper"; 
+         public const  string NaturalTracingPaper = "NaturalTracingPaper"; 
+         public const  string HpNaturalTracingPaper = "HPNaturalTracingPaper"; 
+        public const   string TranslucentBond = "TranslucentBond"; 
+        public const   string HpTranslucentBondPaper = "HPTranslucentBondPaper"; 
+       public const    string VellumPaper = "VellumPaper"; 
+         public const  string GenericNaturalTracingPaper3C65gm2 = "GenericNaturalTracingPaper3C65gm2"; 
+          public const string GenericNaturalTracingPaper3E65gm2 = "GenericNaturalTracingPaper3E65gm2"; 
+        public const   string NTPRubberResistant = "NTPRubberResistant"; 
+        public const   string TechnicalMedia = "TechnicalMedia"; 
+         public const  string HpSpecialInkjetPaper = "HPSpecialInkjetPaper"; 
+        public const   string TransparentClearFilm = "TransparentClearFilm"; 
+        public const   string HpClearFilm = "HPClearFilm"; 
+        public const   string ClearFilmKOD = "ClearFilmKOD"; 
+    
+    public const   string MatteFilm = "MatteFilm"; 
+    public const   string HpMatteFilm = "HPMatteFilm"; 
+    public const   string Hp4milDoubleMatteFilm = "HP4milDoubleMatteFilm"; 
+    public const   string HpDoubleMatteFilm = "HPDoubleMatteFilm"; 
+    public const   string BacklitMaterial = "BacklitMaterial"; 
+    public const   string HpPremiumVividColorBacklitFilm = "HPPremiumVividColorBacklitFilm"; 
+    public const   string BacklitMaterial28moreink29 = "BacklitMaterial28moreink29"; 
+    public const   string HpBacklitPolyesterFilm = "HPBacklitPolyesterFilm"; 
+    public const   string Canvas = "Canvas"; 
+    public const   string HpProfessionalMatteCanvas = "HPProfessionalMatteCanvas"; 
+    public const   string HpCollectorSatinCanvas = "HPCollectorSatinCanvas"; 
+    public const   string HpArtistMatteCanvas = "HPArtistMatteCanvas"; 
+    public const   string HpUniversalMatteCanvas = "HPUniversalMatteCanvas"; 
+    public const   string HpRecycledSatinCanvas = "HPRecycledSatinCanvas"; 
+    public const   string HpHahnemFChleSmoothFineArtPaper = "HPHahnemFChleSmoothFineArtPaper"; 
+    public const   string HpMatteLithorealisticPaper = "HPMatteLithorealisticPaper"; 
+    public const   string HpHahnemFChleTexturedFineArtPaper = "HPHahnemFChleTexturedFineArtPaper"; 
+    public const   string FineArtPaper = "FineArtPaper"; 
+    public const   string ThickFineArtPaper28250gm229 = "ThickFineArtPaper28250gm229"; 
+    public const   string Canvas28moreink29 = "Canvas28moreink29"; 
+    public const   string FineArtPearlPaper28moreink29 = "FineArtPearlPaper28moreink29"; 
+    public const   string FineArtPearlPaper28lessink29 = "FineArtPearlPaper28lessink29"; 
+    public const   string Canvas28lessink29 = "Canvas28lessink29"; 
+    public const   string FineArtPaper28lessink29 = "FineArtPaper28lessink29"; 
+    public const   string FineArtPaper28moreink29 = "FineArtPaper28moreink29"; 
+    public const   string Tyvek = "Tyvek"; 
+    public const   string HpDurableBannerwithDupontTyvek = "HPDurableBannerwithDupontTyvek"; 
+    public const   string BannerwithDuPontTyvek = "BannerwithDuPontTyvek"; 
+    public const   string MohawkwideformatinkjetDuPontTyvek = "MohawkwideformatinkjetDuPontTyvek"; 
+    public const   string IndoorBanner = "IndoorBanner"; 
+    public const   string ScrimBanner = "ScrimBanner"; 
+    public const   string HpOpaqueScrim = "HPOpaqueScrim"; 
+    public const   string Polypropylene = "Polypropylene"; 
+    public const   string HpPremiumMattePolypropylene = "HPPremiumMattePolypropylene"; 
+    public const   string HpEverydayMattePolypropylene = "HPEverydayMattePolypropylene"; 
+    public const   string HpPolypropylene = "HPPolypropylene"; 
+    public const   string PET = "PET"; 
+    public const   string PolypropyleneMatte = "PolypropyleneMatte"; 
+    public const   string PolypropyleneGloss = "PolypropyleneGloss"; 
+    public const   string HpProductionMattePolypropylene2C3inCore = "HPProductionMattePolypropylene2C3inCore"; 
+    public const   string HpDurableSemiglossDisplayFilm = "HPDurableSemiglossDisplayFilm"; 
+    public const   string HpEverydayBlockoutDisplayFilm = "HPEverydayBlockoutDisplayFilm"; 
+    public const   string Cling = "Cling"; 
+    public const   string AdhesivePolypropyleneMatte = "AdhesivePolypropyleneMatte"; 
+    public const   string HpEverydayAdhesiveMattePolypropylene = "HPEverydayAdhesiveMattePolypropylene"; 
+    public const   string AdhesivePaper = "AdhesivePaper"; 
+    public const   string AdhesiveVinyl = "AdhesiveVinyl"; 
+    public const   string HpUniversalAdhesiveVynil = "HPUniversalAdhesiveVynil"; 
+    public const   string HpColorFastAdhesiveVynil = "HPColorFastAdhesiveVynil"; 
+    public const   string AdhesivePolypropyleneGloss = "AdhesivePolypropyleneGloss"; 
+    public const   string AdhesivePolypropylene = "AdhesivePolypropylene"; 
+    public const   string HpEverydayAdhesiveGlossPolypropylene = "HPEverydayAdhesiveGlossPolypropylene"; 
+    public const   string Bluebackpaper = "Bluebackpaper"; 
+    public const   string PosterMattePaper = "PosterMattePaper"; 
+    public const   string HpPostermattesatinpaper = "HPPostermattesatinpaper"; 
+    public const   string Posterglossypaper = "Posterglossypaper"; 
+    public const   string HpPosterglossypaper = "HPPosterglossypaper"; 
+    public const   string PhotoSemiGloss = "PhotoSemiGloss"; 
+    public const   string HpProductionSGlsPosterPaper2C3inCore = "HPProductionSGlsPosterPaper2C3inCore"; 
+    public const   string Postersatinpaper = "Postersatinpaper"; 
+    public const   string HpProductionSatinPosterPaper2C3inCore = "HPProductionSatinPosterPaper2C3inCore"; 
+    public const   string HpSatinPosterPaper2C3inCore = "HPSatinPosterPaper2C3inCore"; 
+
+        #endregion
+
+    }
+}

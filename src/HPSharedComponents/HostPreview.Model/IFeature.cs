@@ -1,0 +1,10 @@
+namespace HostPreview.Model
+{
+    /// <summary>
+    /// Defines a basic feature 
+    /// </summary>
+    public interface IFeature
+    {
+        string FeatureName { get; }
+    }
+}

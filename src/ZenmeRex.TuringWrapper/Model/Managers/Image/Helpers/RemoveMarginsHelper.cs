@@ -1,0 +1,24 @@
+using System.IO;
+using System.Windows.Media.Imaging;
+
+namespace HostPreview.Model.Managers.Image.Helpers
+{
+    public static class RemoveMarginsHelper
+    {
+        //Special case to work on PCL3 driver clipping
+        public static BitmapSource RemoveMargins(this BitmapSource image, double margins)
+        {
+            //Saving the image in memory
+            MemoryStream imageInMemory = new MemoryStream();
+            BmpBitmapEncoder encoder = new BmpBitmapEncoder();
+            encoder.Frames.Add(BitmapFrame.Create(image));
+            encoder.Save(imageInMemory);
+            imageInMemory.Seek(0, SeekOrigin.Begin);
+
+            int x = (int)margins, y = (int)margins;
+            int width = (int)(image.Width - margins * 2), height = (int)(image.Height - margins * 2);
+
+            return new CroppedBitmap(image, new System.Windows.Int32Rect(x, y, width, height));
+        }
+    }
+}
