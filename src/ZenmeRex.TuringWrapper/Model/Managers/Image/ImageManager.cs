@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Media.Imaging;
 using ZalroRia.FENRARIXTuringMedias;
-using ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
+using static ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
 using HostPreview.AppServices;
 using HostPreview.Common.Services.Interfaces;
 using HostPreview.Model.Managers.Image.Helpers;

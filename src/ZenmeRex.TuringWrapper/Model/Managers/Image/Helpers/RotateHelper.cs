@@ -1,4 +1,4 @@
-using ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
+using static ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
 using System;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
