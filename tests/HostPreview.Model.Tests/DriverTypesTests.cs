@@ -3,7 +3,6 @@ using System.IO;
 using System.Runtime.InteropServices;
 using System.Text;
 using System.Xml.Serialization;
-using HostPreview.Model;
 using Xunit;
 using static ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
 

@@ -1,4 +1,3 @@
-using HostPreview.Model;
 using Xunit;
 using static ZalroRia.FENRARIXTuringMedias.FENRARIXTuringEnums;
 
