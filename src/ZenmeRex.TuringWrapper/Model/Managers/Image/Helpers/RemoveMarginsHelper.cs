@@ -16,7 +16,7 @@ namespace HostPreview.Model.Managers.Image.Helpers
             imageInMemory.Seek(0, SeekOrigin.Begin);
 
             int x = (int)margins, y = (int)margins;
-            int width = (int)(image.Width - margins * 2), height = (int)(image.Height - margins * 2);
+            int width = (int)(image.PixelWidth - margins * 2), height = (int)(image.PixelHeight - margins * 2);
 
             return new CroppedBitmap(image, new System.Windows.Int32Rect(x, y, width, height));
         }
