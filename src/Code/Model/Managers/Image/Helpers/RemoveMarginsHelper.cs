@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Media.Imaging;
 
 namespace HostPreview.Model.Managers.Image.Helpers
@@ -8,13 +7,6 @@ namespace HostPreview.Model.Managers.Image.Helpers
         //Special case to work on PCL3 driver clipping
         public static BitmapSource RemoveMargins(this BitmapSource image, double margins)
         {
-            //Saving the image in memory
-            MemoryStream imageInMemory = new MemoryStream();
-            BmpBitmapEncoder encoder = new BmpBitmapEncoder();
-            encoder.Frames.Add(BitmapFrame.Create(image));
-            encoder.Save(imageInMemory);
-            imageInMemory.Seek(0, SeekOrigin.Begin);
-
             int x = (int)margins, y = (int)margins;
             int width = (int)(image.PixelWidth - margins * 2), height = (int)(image.PixelHeight - margins * 2);
 
