@@ -85,7 +85,7 @@ namespace HostPreview.Model.Managers.Image
             m_scalingMode = isFitToPercentageSelected ? EScalingMode.SCALING_FIT_TO_PERCENTAGE : EScalingMode.SCALING_FIT_TO_PAPERSIZE;
             m_scaleValue = scaleValue;
 
-            return ScaleHelper.ScaleImage(m_imageAux, m_measures, m_previousRotate, scaleValue, fitToMeasures, isFitToPercentageSelected, out measuresScaled); ;
+            return ScaleHelper.ScaleImage(m_imageAux, m_measures, m_previousRotate, scaleValue, fitToMeasures, isFitToPercentageSelected, out measuresScaled);
         }
         #endregion
 

@@ -17,7 +17,7 @@ namespace HostPreview.Model.Managers.Image.Helpers
 
             measures = GetRotatedMeasures(measures, previousRotate); 
 
-            previousRotate = eRotate != ERotate.ROTATE_AUTO ? eRotate : GetAutoRotate(new Tuple<double, double>(measures.Item1, measures.Item2), rollWidth, margins, out gradesToRotate);
+            previousRotate = eRotate != ERotate.ROTATE_AUTO ? eRotate : GetAutoRotate(measures, rollWidth, margins, out gradesToRotate);
             if (gradesToRotate != ((int)previousRotate) && (gradesToUndoRotate > 0 || gradesToRotate > 0))
             {     
                 done = true;

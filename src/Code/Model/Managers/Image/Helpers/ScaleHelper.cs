@@ -17,13 +17,13 @@ namespace HostPreview.Model.Managers.Image.Helpers
         {
             //Preparation of variables to create the scale transformation
             double scaleTransformation = isFitToPercentageSelected ? (enumScaling / 100d) : 1d;
-            measures = new Tuple<double, double>(fitToMeasures.Item1, fitToMeasures.Item2);
+            measures = fitToMeasures;
 
             //Means that the enumScaling is a PaperSize
             var paperSize = (EMediaSize)enumScaling;
             if (DocumentSize.TryGetValue(paperSize,out MediaSizeInformation pSize) && paperSize != EMediaSize.MEDIASIZE_USE_DOCUMENT_SIZE && !isFitToPercentageSelected)
             {
-                measures = new Tuple<double, double>((double)pSize.PaperWidth, (double)pSize.PaperHeight);
+                measures = new Tuple<double, double>(pSize.PaperWidth, pSize.PaperHeight);
             }
 
             //Calculation to create the ratio between sizes and calculate the scale value percentage
