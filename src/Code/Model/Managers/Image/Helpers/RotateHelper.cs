@@ -11,18 +11,18 @@ namespace HostPreview.Model.Managers.Image.Helpers
 
         public static BitmapSource GetRotatedImage(ERotate eRotate, ref ERotate previousRotate, BitmapSource newImage, ref BitmapSource imageAux, double rollWidth, double margins, ref Tuple<double, double> measures, out bool done)
         {
-            var gradesToUndoRotate = GradesToRotate(true, previousRotate);
-            int gradesToRotate = GradesToRotate(false, eRotate); 
+            var degreesToUndoRotate = DegreesToRotate(true, previousRotate);
+            int degreesToRotate = DegreesToRotate(false, eRotate); 
             done = false;
 
             measures = GetRotatedMeasures(measures, previousRotate); 
 
-            previousRotate = eRotate != ERotate.ROTATE_AUTO ? eRotate : GetAutoRotate(measures, rollWidth, margins, out gradesToRotate);
-            if (gradesToRotate != ((int)previousRotate) && (gradesToUndoRotate > 0 || gradesToRotate > 0))
+            previousRotate = eRotate != ERotate.ROTATE_AUTO ? eRotate : GetAutoRotate(measures, rollWidth, margins, out degreesToRotate);
+            if (degreesToRotate != ((int)previousRotate) && (degreesToUndoRotate > 0 || degreesToRotate > 0))
             {     
                 done = true;
-                var recalculatedImage = RotateImage(gradesToUndoRotate, gradesToRotate, newImage);
-                imageAux = RotateImage(gradesToUndoRotate, gradesToRotate, imageAux);
+                var recalculatedImage = RotateImage(degreesToUndoRotate, degreesToRotate, newImage);
+                imageAux = RotateImage(degreesToUndoRotate, degreesToRotate, imageAux);
 
                 measures = GetRotatedMeasures(measures, previousRotate);
                 return recalculatedImage;
@@ -34,9 +34,9 @@ namespace HostPreview.Model.Managers.Image.Helpers
 
         #region Private methods
 
-        private static BitmapSource RotateImage(int gradesToUndoRotate, int gradesToRotate, BitmapSource imageToRotate)
+        private static BitmapSource RotateImage(int degreesToUndoRotate, int degreesToRotate, BitmapSource imageToRotate)
         {
-            return new TransformedBitmap(new TransformedBitmap(imageToRotate, new RotateTransform(gradesToUndoRotate)), new RotateTransform(gradesToRotate));
+            return new TransformedBitmap(new TransformedBitmap(imageToRotate, new RotateTransform(degreesToUndoRotate)), new RotateTransform(degreesToRotate));
         }
 
         /// <summary>
@@ -58,7 +58,7 @@ namespace HostPreview.Model.Managers.Image.Helpers
         /// Maps the driver enumerator values to the corresponding degree rotation.
         /// </summary>
         /// <param name="undoRotate">Indicates if the return value will be used to undo the last rotation (auto-rotate).</param>
-        private static int GradesToRotate(bool undoRotate, ERotate eRotate)
+        private static int DegreesToRotate(bool undoRotate, ERotate eRotate)
         {
             switch (eRotate)
             {
