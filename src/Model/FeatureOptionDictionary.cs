@@ -116,9 +116,9 @@ namespace HostPreview.Model
             public bool Compare(int width, int height)
             {
                 const int Delta = 1000;
-                bool temp1 = (Math.Abs(width - this.PaperWidth) < Delta) && (Math.Abs(height - this.PaperHeight) < Delta);
-                bool temp2 = (Math.Abs(height - this.PaperWidth) < Delta) && (Math.Abs(width - this.PaperHeight) < Delta);
-                return temp1 || temp2;
+                bool matchesAsGiven = (Math.Abs(width - this.PaperWidth) < Delta) && (Math.Abs(height - this.PaperHeight) < Delta);
+                bool matchesRotated = (Math.Abs(height - this.PaperWidth) < Delta) && (Math.Abs(width - this.PaperHeight) < Delta);
+                return matchesAsGiven || matchesRotated;
             }
         }
 
