@@ -49,12 +49,12 @@ namespace HostPreview.Model.Managers.Image.Helpers
                     bool nextPageInPlaneHorizontal = (imageScaledAux.PixelWidth != imageScaled.PixelWidth);
 
                     //width adjust in px
-                    int lx1 = nextPageInPlaneHorizontal ? Math.Abs(imageScaledAux.PixelWidth - imageScaled.PixelWidth) : imageScaledAux.PixelWidth;
+                    int blankWidth = nextPageInPlaneHorizontal ? Math.Abs(imageScaledAux.PixelWidth - imageScaled.PixelWidth) : imageScaledAux.PixelWidth;
                     //height adjust in px
-                    int ly1 = nextPageInPlaneHorizontal ? imageScaledAux.PixelHeight : Math.Abs(imageScaledAux.PixelHeight - imageScaled.PixelHeight);
+                    int blankHeight = nextPageInPlaneHorizontal ? imageScaledAux.PixelHeight : Math.Abs(imageScaledAux.PixelHeight - imageScaled.PixelHeight);
                     //create buffer in whites to complete the space on the right
-                    int stride = (lx1 * imageScaledAux.Format.BitsPerPixel + 7) / 8;
-                    byte[] blank = new byte[stride * ly1];
+                    int stride = (blankWidth * imageScaledAux.Format.BitsPerPixel + 7) / 8;
+                    byte[] blank = new byte[stride * blankHeight];
                     for (int i = 0; i < blank.Length; i++)
                     {
                         blank[i] = 255;
@@ -64,35 +64,35 @@ namespace HostPreview.Model.Managers.Image.Helpers
                     var result = new WriteableBitmap(imageScaledAux);
 
                     //get information from the RBA image
-                    int stride2 = (imageScaled.PixelWidth * imageScaled.Format.BitsPerPixel + 7) / 8;
-                    var buffer2 = new byte[stride2 * imageScaled.PixelHeight];
-                    imageScaled.CopyPixels(buffer2, stride2, 0);
+                    int scaledStride = (imageScaled.PixelWidth * imageScaled.Format.BitsPerPixel + 7) / 8;
+                    var scaledPixels = new byte[scaledStride * imageScaled.PixelHeight];
+                    imageScaled.CopyPixels(scaledPixels, scaledStride, 0);
 
                     //draw white in the buffer
                     if (nextPageInPlaneHorizontal)
                     {
                         if (eRotateMode == ERotate.ROTATE_90 || eRotateMode == ERotate.ROTATE_180)
                         {
-                            result.WritePixels(new System.Windows.Int32Rect(0, 0, lx1, ly1), blank, stride, 0);
-                            result.WritePixels(new System.Windows.Int32Rect(lx1, 0, imageScaled.PixelWidth, imageScaled.PixelHeight), buffer2, stride2, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(0, 0, blankWidth, blankHeight), blank, stride, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(blankWidth, 0, imageScaled.PixelWidth, imageScaled.PixelHeight), scaledPixels, scaledStride, 0);
                         }
                         else
                         {
-                            result.WritePixels(new System.Windows.Int32Rect(0, 0, imageScaled.PixelWidth, imageScaled.PixelHeight), buffer2, stride2, 0);
-                            result.WritePixels(new System.Windows.Int32Rect(imageScaled.PixelWidth, 0, lx1, ly1), blank, stride, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(0, 0, imageScaled.PixelWidth, imageScaled.PixelHeight), scaledPixels, scaledStride, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(imageScaled.PixelWidth, 0, blankWidth, blankHeight), blank, stride, 0);
                         }
                     } 
                     else
                     {
                         if (eRotateMode == ERotate.ROTATE_180 || eRotateMode == ERotate.ROTATE_270)
                         {
-                            result.WritePixels(new System.Windows.Int32Rect(0, 0, lx1, ly1), blank, stride, 0);
-                            result.WritePixels(new System.Windows.Int32Rect(0, ly1, imageScaled.PixelWidth, imageScaled.PixelHeight), buffer2, stride2, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(0, 0, blankWidth, blankHeight), blank, stride, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(0, blankHeight, imageScaled.PixelWidth, imageScaled.PixelHeight), scaledPixels, scaledStride, 0);
                         }
                         else
                         {
-                            result.WritePixels(new System.Windows.Int32Rect(0, 0, imageScaled.PixelWidth, imageScaled.PixelHeight), buffer2, stride2, 0);
-                            result.WritePixels(new System.Windows.Int32Rect(0, imageScaled.PixelHeight, lx1, ly1), blank, stride, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(0, 0, imageScaled.PixelWidth, imageScaled.PixelHeight), scaledPixels, scaledStride, 0);
+                            result.WritePixels(new System.Windows.Int32Rect(0, imageScaled.PixelHeight, blankWidth, blankHeight), blank, stride, 0);
                         }
                     }
 
@@ -100,7 +100,7 @@ namespace HostPreview.Model.Managers.Image.Helpers
 
                     //Clean memory
                     blank = null;
-                    buffer2 = null;
+                    scaledPixels = null;
                     imageScaled = null;
                     imageScaledAux = null;
                     GC.Collect();
