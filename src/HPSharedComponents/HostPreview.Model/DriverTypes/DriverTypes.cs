@@ -243,14 +243,14 @@ namespace HostPreview.Model
 
             public override string ToString()
             {
-                String println = String.Empty + Environment.NewLine;
-                println += "\tPaper size width : " + paperSizeFitToWidth.ToString() + Environment.NewLine;
-                println += "\tPaper size height : " + paperSizeFitToHeight.ToString() + Environment.NewLine;
-                println += "\tPercentage selected : " + percentage.ToString() + Environment.NewLine;
-                println += "\tPaper type fit to : " + paperTypeFitTo.ToString() + Environment.NewLine;
-                println += "\tTuring string : " + turingString + Environment.NewLine;
+                String dataFromPrintPreviewString = String.Empty + Environment.NewLine;
+                dataFromPrintPreviewString += "\tPaper size width : " + paperSizeFitToWidth.ToString() + Environment.NewLine;
+                dataFromPrintPreviewString += "\tPaper size height : " + paperSizeFitToHeight.ToString() + Environment.NewLine;
+                dataFromPrintPreviewString += "\tPercentage selected : " + percentage.ToString() + Environment.NewLine;
+                dataFromPrintPreviewString += "\tPaper type fit to : " + paperTypeFitTo.ToString() + Environment.NewLine;
+                dataFromPrintPreviewString += "\tTuring string : " + turingString + Environment.NewLine;
 
-                return println;
+                return dataFromPrintPreviewString;
             }
         }
         #endregion
