@@ -186,7 +186,7 @@ namespace HostPreview.Model
                         { FENRARIXTuringEnums.EMediaSize._24X30, new MediaSizeInformation("_24X30", 609600, 762000) },
                         { FENRARIXTuringEnums.EMediaSize._30cmX40cm, new MediaSizeInformation("_30cmX40cm", 300000, 400000) },
                         { FENRARIXTuringEnums.EMediaSize._30cmX45cm, new MediaSizeInformation("_30cmX45cm", 300000, 450000) },
-                        { FENRARIXTuringEnums.EMediaSize._35cmX45cm, new MediaSizeInformation("_35cmX45cm", 350000, 460000) },
+                        { FENRARIXTuringEnums.EMediaSize._35cmX45cm, new MediaSizeInformation("_35cmX45cm", 350000, 450000) },
                         { FENRARIXTuringEnums.EMediaSize._40cmX60cm, new MediaSizeInformation("_40cmX60cm", 400000, 600000) },
                         { FENRARIXTuringEnums.EMediaSize._50cmX76cm, new MediaSizeInformation("_50cmX76cm", 500000, 760000) },
                         { FENRARIXTuringEnums.EMediaSize._60cmX90cm, new MediaSizeInformation("_60cmX90cm", 600000, 900000) },

@@ -42,6 +42,7 @@ namespace HostPreview.Model.Tests
             Assert.True(a4.Compare(296001, 210999));
             Assert.False(a4.Compare(211000, 297000));
             Assert.False(a4.Compare(297000, 209000));
+            Assert.True(FeatureOptionDictionary.DocumentSize[EMediaSize._35cmX45cm].Compare(350000, 450000));
         }
     }
 }
