@@ -114,7 +114,7 @@ namespace HostPreview.Model.Managers.Image
             {
                 imageToWork = imageToWork.RemoveMargins(m_printerMargins / printerToCheckResolution);
             }
-            var measuresToWork = new Tuple<double, double>(m_imageAux.Width, m_imageAux.Height);
+            var measuresToWork = new Tuple<double, double>(imageToWork.Width, imageToWork.Height);
 
             if (isFitToSelected)
             {
