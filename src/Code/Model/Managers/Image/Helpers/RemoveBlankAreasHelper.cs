@@ -15,24 +15,27 @@ namespace HostPreview.Model.Managers.Image.Helpers
             encoder.Save(imageInMemory);
             imageInMemory.Seek(0, SeekOrigin.Begin);
 
-            Bitmap myBmp = new Bitmap(imageInMemory); //System.Drawing function loaded from memory
-            bool isNearestJFoundV = false, isFarthestJFoundV = false, isNearestJFoundH = false, isFarthestJFoundH = false;
-            int nearestJV = 0, farthestJV = 0, nearestJH = 0, farthestJH = myBmp.Width;
-
-            if (verticalCrop) { FindTheLimits(myBmp, myBmp.Width, myBmp.Height, out isNearestJFoundV, out isFarthestJFoundV, out nearestJV, out farthestJV, true); }
-            if (horizontalCrop) { FindTheLimits(myBmp, myBmp.Height, myBmp.Width, out isNearestJFoundH, out isFarthestJFoundH, out nearestJH, out farthestJH, false); }
-
-            bool verticalCropApplies = !verticalCrop || (isNearestJFoundV && isFarthestJFoundV);
-            bool horizontalCropApplies = !horizontalCrop || (isNearestJFoundH && isFarthestJFoundH);
-            if (verticalCropApplies && horizontalCropApplies) //Every requested crop found its limits
+            using (imageInMemory)
+            using (Bitmap myBmp = new Bitmap(imageInMemory)) //System.Drawing function loaded from memory
             {
-                int x = nearestJH, y = nearestJV - 1 >= 0 ? nearestJV - 1 : 0;
-                int width = farthestJH - nearestJH, height = farthestJV > 0 ? farthestJV - nearestJV : myBmp.Height;
+                bool isNearestJFoundV = false, isFarthestJFoundV = false, isNearestJFoundH = false, isFarthestJFoundH = false;
+                int nearestJV = 0, farthestJV = 0, nearestJH = 0, farthestJH = myBmp.Width;
 
-                return new CroppedBitmap(image, new System.Windows.Int32Rect(x, y, width, height));
+                if (verticalCrop) { FindTheLimits(myBmp, myBmp.Width, myBmp.Height, out isNearestJFoundV, out isFarthestJFoundV, out nearestJV, out farthestJV, true); }
+                if (horizontalCrop) { FindTheLimits(myBmp, myBmp.Height, myBmp.Width, out isNearestJFoundH, out isFarthestJFoundH, out nearestJH, out farthestJH, false); }
+
+                bool verticalCropApplies = !verticalCrop || (isNearestJFoundV && isFarthestJFoundV);
+                bool horizontalCropApplies = !horizontalCrop || (isNearestJFoundH && isFarthestJFoundH);
+                if (verticalCropApplies && horizontalCropApplies) //Every requested crop found its limits
+                {
+                    int x = nearestJH, y = nearestJV - 1 >= 0 ? nearestJV - 1 : 0;
+                    int width = farthestJH - nearestJH, height = farthestJV > 0 ? farthestJV - nearestJV : myBmp.Height;
+
+                    return new CroppedBitmap(image, new System.Windows.Int32Rect(x, y, width, height));
+                }
+
+                return image;
             }
-
-            return image;
         }
 
         #region Private helper methods
